@@ -102,6 +102,18 @@ public class MoveAboutItems : MonoBehaviour {
   	}
 
 	/// <summary>
+	/// Selects item itemNo (1 to 10): of flags 11 to 20 only flag 10 + itemNo is set, and of the
+	/// highlight frames only its Waku shows.
+	/// </summary>
+	public void ItemSelect(int itemNo){
+		GameObject[] waku = { Waku1, Waku2, Waku3, Waku4, Waku5, Waku6, Waku7, Waku8, Waku9, Waku10 };
+		for (int i = 1; i <= 10; ++i){
+			FlagManager.Instance.flags[10 + i] = (i == itemNo);
+			waku[i - 1].SetActive(i == itemNo);
+		}
+	}
+
+	/// <summary>
 	/// Closing parks the panel at x = -1500, one 1500-unit step left of the first picture at 0, and
 	/// clears selection flags 11 to 20 so the next AboutItemOpen starts with no item selected.
 	/// </summary>

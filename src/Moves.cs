@@ -1129,6 +1129,18 @@ public class Moves : MonoBehaviour
         STAGE96();
     }
 
+    //木のアニメ開始（TreeAmime2がFlag121を見る）
+    public void TreeAmimeStart()
+    {
+        SingletonMonoBehaviour<FlagManager>.Instance.flags[121] = true;
+    }
+
+    //ポンプの玉の切り替え（Flag122が立っているとBALL2が上がる）
+    public void PonpuBallChange()
+    {
+        SingletonMonoBehaviour<FlagManager>.Instance.flags[122] = !SingletonMonoBehaviour<FlagManager>.Instance.flags[122];
+    }
+
     //エンディング１分岐
     public void GameEnding1()
     {
