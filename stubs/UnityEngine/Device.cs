@@ -40,7 +40,7 @@ namespace UnityEngine
         public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
 
         public static string persistentDataPath { get; set; } =
-            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "EscapeGame");
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "EscapeGame");
 
         /// <summary>
         /// Set once the game has asked to quit; the host then stops.
@@ -110,6 +110,12 @@ namespace UnityEngine
         public static int GetInt(string key)
         {
             return Values().TryGetValue(key, out int value) ? value : 0;
+        }
+
+        // A new start of the program reads the file again.
+        internal static void Forget()
+        {
+            loadedFrom = null;
         }
 
         static Dictionary<string, int> Values()

@@ -110,6 +110,7 @@ namespace UnityEngine
             routines.Clear();
             time = 0;
             Application.hasQuit = false;
+            PlayerPrefs.Forget();
         }
 
         internal static void LoadScene()
