@@ -75,12 +75,12 @@ public class JobTests : GameTest
         Assert.NotNull(Find("SaveNotice"));
         string[] keys = File.ReadAllLines(Path.Combine(folder, "PlayerPrefs.txt")).Select(line => line.Split('=')[0]).ToArray();
         Assert.Equal(Enumerable.Range(0, 151).Select(i => string.Format("flag{0:D3}", i)), keys);
-        Flags[120] = true;
+        Flags[5] = Flags[120] = true;
         Run("Moves.Save");
 
         Start(SystemLanguage.English);
         Run("ContinueButton.GameLoad");
-        Assert.True(Flags[120]);
+        Assert.True(Flags[5] && Flags[120]);
         Assert.True(Flags[150]);
         Run("ContinueButton.SceneNext", "wait 1.6");
         Assert.Equal("game", SceneManager.activeScene);
