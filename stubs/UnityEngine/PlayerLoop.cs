@@ -54,7 +54,10 @@ namespace UnityEngine
             }
             foreach (Rigidbody2D body in Live<Rigidbody2D>())
             {
-                body.Step(length);
+                if (body.gameObject.activeSelf)
+                {
+                    body.Step(length);
+                }
             }
             foreach (MonoBehaviour behaviour in Live<MonoBehaviour>())
             {
