@@ -225,7 +225,7 @@ public class JobTests : GameTest
         Run("wait 2", "Ponpu.BallUp", "Moves.PonpuBallChange", "Ponpu.BallUp", "wait 0.7");
         Assert.Equal(113, Room);
         Run("Ponpu.BallUp", "Moves.PonpuBallChange", "Ponpu.BallUp", "wait 1");
-        Assert.Single(Said().Split('\n').Where(line => line == "sound: se31"));
+        Assert.Single(Said().Split('\n'), line => line == "sound: se31");
     }
 
     [Fact]
