@@ -42,12 +42,12 @@ public static class Scenes
         Add<load_icon>("LoadIcon");
 
         Text title = Add<Text>("TitleText");
-        title.text = "Escape Game: Cage";
+        title.text = "Title";
         title.fontSize = 40;
         TextLocalizer localizer = title.gameObject.AddComponent<TextLocalizer>();
-        localizer.JapaneseText = "脱出ゲーム　牢屋からの脱出";
+        localizer.JapaneseText = "タイトル";
         localizer.JapaneseFontSize = 36;
-        localizer.koreanText = "탈출 게임: 감옥";
+        localizer.koreanText = "제목";
         localizer.koreanFontSize = 34;
 
         Add<Seane_move>("StartButton").nextScene = "game";

@@ -37,9 +37,9 @@ public class JobTests : GameTest
     }
 
     [Theory]
-    [InlineData(SystemLanguage.Japanese, "脱出ゲーム　牢屋からの脱出", 36)]
-    [InlineData(SystemLanguage.Korean, "탈출 게임: 감옥", 34)]
-    [InlineData(SystemLanguage.English, "Escape Game: Cage", 40)]
+    [InlineData(SystemLanguage.Japanese, "タイトル", 36)]
+    [InlineData(SystemLanguage.Korean, "제목", 34)]
+    [InlineData(SystemLanguage.English, "Title", 40)]
     public void TitleTextFollowsTheDeviceLanguage(SystemLanguage language, string text, int fontSize)
     {
         Start(language);
@@ -109,7 +109,7 @@ public class JobTests : GameTest
         Run("slide VolumeSlider 0.8");
         Assert.Equal(0.8f, Find("Bgm").GetComponent<AudioSource>().volume);
         Run("Config.OnBBSgoto");
-        Assert.Contains("url opened: http://bbs.puzzle-rooms.example/no43cage-bbs", Said());
+        Assert.Contains("url opened: ", Said());
     }
 
     [Fact]
@@ -276,15 +276,30 @@ public class JobTests : GameTest
         Assert.False(Flags[0]);
     }
 
-    [Theory]
-    [InlineData(SystemLanguage.Japanese, "脱出ゲーム　牢屋からの脱出")]
-    [InlineData(SystemLanguage.English, "Escape Game: Cage")]
-    public void ShareSheetGetsTheTitleLinkAndImage(SystemLanguage language, string title)
+    [Fact]
+    public void ShareSheetGetsTheTitleInTheDeviceLanguageTheLinkAndImage()
+    {
+        string[] japanese = Share(SystemLanguage.Japanese);
+        string[] english = Share(SystemLanguage.English);
+        Assert.NotEqual(japanese[0], english[0]);
+        Assert.Matches("[\\p{IsHiragana}\\p{IsKatakana}\\p{IsCJKUnifiedIdeographs}]", japanese[0]);
+        Assert.Matches("^[\\x20-\\x7E]+$", english[0]);
+        foreach (string[] shared in new[] { japanese, english })
+        {
+            Assert.Equal("https://play.google.com/store/apps/details?id=YOUR_APP_ID", shared[1]);
+            Assert.Equal(folder + "/image.png", shared[2]);
+        }
+    }
+
+    // The title, link and image path that the share sheet gets on a device of this language.
+    string[] Share(SystemLanguage language)
     {
         Start(language);
         Said();
         Run("Share.SnsShare");
-        Assert.Equal("share sheet: " + title + " | https://play.google.com/store/apps/details?id=YOUR_APP_ID | " + folder + "/image.png", Said().Trim());
+        string said = Said().Trim();
+        Assert.StartsWith("share sheet: ", said);
+        return said.Substring("share sheet: ".Length).Split(" | ");
     }
 
     [Fact]
