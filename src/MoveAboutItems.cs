@@ -51,7 +51,7 @@ public class MoveAboutItems : MonoBehaviour {
 			&& FlagManager.Instance.flags[82] == true){
 			//物は落ちてきて、炎は収まり鍋の下の物が消えた状態
 			ITEM2_2 ();	
-		} else if (FlagManager.Instance.flags[12] == true && FlagManager.Instance.flags[81] == true
+		} else if (FlagManager.Instance.flags[12] == true && FlagManager.Instance.flags[81] == false
 			&& FlagManager.Instance.flags[82] == true){
 			//物は落ちていなく、炎が収まり鍋の下の物も消えた状態
 			ITEM2_3 ();	

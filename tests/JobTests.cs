@@ -165,6 +165,9 @@ public class JobTests : GameTest
         Flags[82] = true;
         Run("Items.AboutItemOpen");
         Assert.Equal(6000f, ItemX);
+        Flags[81] = false;
+        Run("Items.AboutItemOpen");
+        Assert.Equal(7500f, ItemX);
 
         Run("Items.ITEM_CLOSE");
         Assert.Equal(-1500f, ItemX);
