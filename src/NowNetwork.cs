@@ -18,7 +18,7 @@ public class NowNetwork : MonoBehaviour
         if (Time.time > nextTime && SingletonMonoBehaviour<FlagManager>.Instance.flags[0] == true)
         {
            GameObject.Find("on1").GetComponent<Image>().enabled = !GameObject.Find("on1").GetComponent<Image>().enabled;
-            nextTime += interval;
+            nextTime = Time.time + interval;
         }
     }
 }
