@@ -59,7 +59,7 @@ public class AdmobBG : MonoBehaviour {
         this.interstitial.LoadAd(request);
         // Called when the ad is closed.
         this.interstitial.OnAdClosed += this.HandleInterstitialClosed;
-        is_close_interstitial = false;
+        is_close_interstitial = true;
     }
     
     /// <summary>
