@@ -14,6 +14,10 @@ public class AdmobConfig : MonoBehaviour
     // Use this for initialization
     void Awake()
     {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+        }
         RequestBanner();
         bannerView.Hide();
     }

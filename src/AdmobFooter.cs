@@ -13,6 +13,10 @@ public class AdmobFooter : MonoBehaviour
         // Keeps this object across scene loads. There is no Hide call, so the banner shows as soon
         // as it loads.
         DontDestroyOnLoad(this);
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+        }
         RequestBanner();
     }
 

@@ -14,6 +14,10 @@ public class AdmobGO : MonoBehaviour
     void Awake()
     {
         DontDestroyOnLoad(this);
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+        }
         RequestBanner();
         bannerView.Hide();
     }

@@ -15,6 +15,10 @@ public class AdmobHeader : MonoBehaviour
     void Awake()
     {
         DontDestroyOnLoad(this);
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+        }
         RequestBanner();
     }
 
