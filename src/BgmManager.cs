@@ -9,8 +9,6 @@ public class BgmManager : SingletonMonoBehaviour<BgmManager>
     // Use this for initialization
     void Start()
 	{
-		//ボリューム調整
-		slider.value = AudioSource_BGM.volume;
 		//BGMの再生・停止で見た目の切り替え
 		if (SingletonMonoBehaviour<FlagManager>.Instance.flags[149] == false)
 		{
@@ -24,6 +22,8 @@ public class BgmManager : SingletonMonoBehaviour<BgmManager>
 			SingletonMonoBehaviour<BgmManager>.Instance.BgmStop();
 			on1.SetActive(false);
 		}
+		//ボリューム調整
+		slider.value = AudioSource_BGM.volume;
 
 	}
 	public void BgmPlay()
