@@ -24,9 +24,7 @@ public class AdmobConfig : MonoBehaviour
 
     private void RequestBanner()
     {
-        string adUnitID_Banner = Android_Banner;
-
-        bannerView = new BannerView(adUnitID_Banner, GoogleMobileAds.Api.AdSize.LargeBanner, GoogleMobileAds.Api.AdPosition.Bottom);
+        bannerView = new BannerView(Android_Banner, AdSize.LargeBanner, AdPosition.Bottom);
         // Create an empty ad request.
         AdRequest request = new AdRequest.Builder().Build();
         // Load the banner with the request.

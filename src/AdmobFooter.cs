@@ -22,9 +22,7 @@ public class AdmobFooter : MonoBehaviour
 
     private void RequestBanner()
     {
-        string adUnitID_Banner = Android_Banner;
-
-        bannerView = new BannerView(adUnitID_Banner, AdSize.Banner, AdPosition.Bottom);
+        bannerView = new BannerView(Android_Banner, AdSize.Banner, AdPosition.Bottom);
         // Create an empty ad request.
         AdRequest request = new AdRequest.Builder().Build();
         // Load the banner with the request.

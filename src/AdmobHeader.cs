@@ -24,9 +24,7 @@ public class AdmobHeader : MonoBehaviour
 
     private void RequestBanner()
     {
-        string adUnitID_Banner = Android_Banner;
-
-        bannerView = new BannerView(adUnitID_Banner, GoogleMobileAds.Api.AdSize.Banner, GoogleMobileAds.Api.AdPosition.Top);
+        bannerView = new BannerView(Android_Banner, AdSize.Banner, AdPosition.Top);
         // Create an empty ad request.
         AdRequest request = new AdRequest.Builder().Build();
         // Load the banner with the request.

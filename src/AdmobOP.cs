@@ -29,13 +29,12 @@ public class AdmobOP : MonoBehaviour {
 
     public void RequestInterstitial()
     {
-        string adUnitId_Interstitial = Android_Interstitial;
         if (is_close_interstitial)
         {
             this.interstitial.Destroy();
         }
         // Initialize an InterstitialAd.
-        this.interstitial = new InterstitialAd(adUnitId_Interstitial);
+        this.interstitial = new InterstitialAd(Android_Interstitial);
         // Create an empty ad request.
         this.request = new AdRequest.Builder().Build();
         // Load the interstitial with the request.
