@@ -19,7 +19,7 @@ public class nowload : MonoBehaviour
         // Hides the loading image once Del_time seconds have passed since this component started.
         if (time > Del_time)
         {
-            loadingImg.gameObject.SetActive(false);
+            loadingImg.SetActive(false);
         }
     }
 }
