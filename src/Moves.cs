@@ -922,7 +922,7 @@ public class Moves : MonoBehaviour
 	//小部屋1-16からバルーンの取得
 	public void Item6get2no42() 
 	{
-        // Item6get1no43 and Item6get2no43 both set flag 6 and show ITEM6_1.
+        // Item6get1no43 and Item6get2no42 both set flag 6 and show ITEM6_1.
         SingletonMonoBehaviour<FlagManager>.Instance.flags[89] = true;
         SingletonMonoBehaviour<FlagManager>.Instance.flags[6] = true;
         SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(1);

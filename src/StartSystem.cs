@@ -13,8 +13,8 @@ public class StartSystem : MonoBehaviour
 		LoadingWindow1.SetActive(false);
 		NetworkWindow1.SetActive(false);
 		
-		// Flags 11 to 20 are cleared on every start, so the hint, save and load clicks and the
-		// eight direction-end flags do not carry over.
+		// Flags 11 to 20 mark the selected item; they are cleared on every start, so no item stays
+		// selected.
 		SingletonMonoBehaviour<FlagManager>.Instance.flags[11] = false;//ヒントをクリックしたかどうか
 		SingletonMonoBehaviour<FlagManager>.Instance.flags[12] = false;//hozonn1をクリックしたかどうか
 		SingletonMonoBehaviour<FlagManager>.Instance.flags[13] = false;//ロードconfigをクリックしたかどうか
