@@ -5,7 +5,7 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>
-/// One test for each job of shared/jobs.md, run as the example runs it.
+/// One test for each of the game's jobs, run as the example runs it.
 /// </summary>
 public class JobTests : GameTest
 {
